@@ -3,6 +3,7 @@ namespace XmlVisualizer
   using System.Windows.Forms;
   using System.IO;
   using Microsoft.VisualStudio.DebuggerVisualizers;
+  using System.Xml.Linq;
 
   public class DebugVisualizer : DialogDebuggerVisualizer
   {
@@ -27,4 +28,22 @@ namespace XmlVisualizer
       }
     }
   }  
+
+  public class Visualizer
+  {
+    private static TextBox textBox;
+
+    public static string ShowModal_LoadXmlFromString(string xml, bool editable, bool indent)
+    {
+      textBox = new TextBox { Multiline = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, ReadOnly = !editable };
+      textBox.Text = indent ? XDocument.Parse(xml).ToString() : xml;
+      new Form { Controls = { textBox } }.ShowDialog();
+      return textBox.Text;
+    }
+
+    public static bool ReplaceObject()
+    {
+      return textBox.Modified;
+    }
+  }
 }
